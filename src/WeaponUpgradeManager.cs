@@ -618,8 +618,8 @@ public class WeaponUpgradeManager : MonoBehaviour
                 {
                     switch (PlayerPrefs.GetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "DAMAGELEVEL"))
                     {
-                    // For C46/DragonOv, the displayed prices are 600, 1000 and 1400 cash, then 60
-                    // and 80 gold.
+                    // For C46/DragonOv, levels 1–3 cost 600 + 1000 + 1400 = 3000 cash, then levels
+                    // 4 and 5 cost 60 + 80 = 140 gold.
                     case 0:
                         goldImage.SetActive(false);
                         cashImage.SetActive(true);
@@ -656,7 +656,7 @@ public class WeaponUpgradeManager : MonoBehaviour
                 {
                     switch (PlayerPrefs.GetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "BURSTLEVEL"))
                     {
-						// The C46/DragonOv burst step is displayed as 120 gold.
+						// The C46/DragonOv burst step costs 120 gold.
 						case 0:
 							goldImage.SetActive(true);
 							cashImage.SetActive(false);
@@ -1728,12 +1728,12 @@ public class WeaponUpgradeManager : MonoBehaviour
                     switch (PlayerPrefs.GetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "DAMAGELEVEL"))
                     {
                     case 0:
-                        if(PlayerPrefs.GetInt("CASH") >= 500)
+                        if(PlayerPrefs.GetInt("CASH") >= 600)
                         {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
                             PlayerPrefs.SetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "DAMAGELEVEL", PlayerPrefs.GetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "DAMAGELEVEL") + 1);
-                            PlayerPrefs.SetInt("CASH", PlayerPrefs.GetInt("CASH") - 500);
+                            PlayerPrefs.SetInt("CASH", PlayerPrefs.GetInt("CASH") - 600);
 
                             MainMenuManager.Instance.UpdateText();
                         }
@@ -1741,12 +1741,12 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 1:
-                            if(PlayerPrefs.GetInt("CASH") >= 900)
+                            if(PlayerPrefs.GetInt("CASH") >= 1000)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
                                 PlayerPrefs.SetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "DAMAGELEVEL", PlayerPrefs.GetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "DAMAGELEVEL") + 1);
-                                PlayerPrefs.SetInt("CASH", PlayerPrefs.GetInt("CASH") - 900);
+                                PlayerPrefs.SetInt("CASH", PlayerPrefs.GetInt("CASH") - 1000);
 
                                 MainMenuManager.Instance.UpdateText();
                             }
@@ -1754,12 +1754,12 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 2:
-                            if(PlayerPrefs.GetInt("CASH") >= 1200)
+                            if(PlayerPrefs.GetInt("CASH") >= 1400)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
                                 PlayerPrefs.SetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "DAMAGELEVEL", PlayerPrefs.GetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "DAMAGELEVEL") + 1);
-                                PlayerPrefs.SetInt("CASH", PlayerPrefs.GetInt("CASH") - 1200);
+                                PlayerPrefs.SetInt("CASH", PlayerPrefs.GetInt("CASH") - 1400);
 
                                 MainMenuManager.Instance.UpdateText();
                             }
@@ -1767,12 +1767,12 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 3:
-                            if(PlayerPrefs.GetInt("GOLD") > 50)
+                            if(PlayerPrefs.GetInt("GOLD") > 60)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
                                 PlayerPrefs.SetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "DAMAGELEVEL", PlayerPrefs.GetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "DAMAGELEVEL") + 1);
-                                PlayerPrefs.SetInt("GOLD", PlayerPrefs.GetInt("GOLD") - 50);
+                                PlayerPrefs.SetInt("GOLD", PlayerPrefs.GetInt("GOLD") - 60);
 
                                 MainMenuManager.Instance.UpdateText();
                             }
@@ -1780,12 +1780,12 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 4:
-                            if(PlayerPrefs.GetInt("GOLD") > 70)
+                            if(PlayerPrefs.GetInt("GOLD") > 80)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
                                 PlayerPrefs.SetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "DAMAGELEVEL", PlayerPrefs.GetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "DAMAGELEVEL") + 1);
-                                PlayerPrefs.SetInt("GOLD", PlayerPrefs.GetInt("GOLD") - 70);
+                                PlayerPrefs.SetInt("GOLD", PlayerPrefs.GetInt("GOLD") - 80);
 
                                 MainMenuManager.Instance.UpdateText();
                             }
@@ -1818,12 +1818,12 @@ public class WeaponUpgradeManager : MonoBehaviour
                     switch (PlayerPrefs.GetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "BULLETSLEVEL"))
                     {
                     case 0:
-                        if(PlayerPrefs.GetInt("CASH") >= 500)
+                        if(PlayerPrefs.GetInt("CASH") >= 600)
                         {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
                             PlayerPrefs.SetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "BULLETSLEVEL", PlayerPrefs.GetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "BULLETSLEVEL") + 1);
-                            PlayerPrefs.SetInt("CASH", PlayerPrefs.GetInt("CASH") - 500);
+                            PlayerPrefs.SetInt("CASH", PlayerPrefs.GetInt("CASH") - 600);
 
                             MainMenuManager.Instance.UpdateText();
                         }
@@ -1831,12 +1831,12 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 1:
-                            if(PlayerPrefs.GetInt("CASH") >= 900)
+                            if(PlayerPrefs.GetInt("CASH") >= 1000)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
                                 PlayerPrefs.SetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "BULLETSLEVEL", PlayerPrefs.GetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "BULLETSLEVEL") + 1);
-                                PlayerPrefs.SetInt("CASH", PlayerPrefs.GetInt("CASH") - 900);
+                                PlayerPrefs.SetInt("CASH", PlayerPrefs.GetInt("CASH") - 1000);
 
                                 MainMenuManager.Instance.UpdateText();
                             }
@@ -1844,12 +1844,12 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 2:
-                            if(PlayerPrefs.GetInt("CASH") >= 1200)
+                            if(PlayerPrefs.GetInt("CASH") >= 1400)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
                                 PlayerPrefs.SetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "BULLETSLEVEL", PlayerPrefs.GetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "BULLETSLEVEL") + 1);
-                                PlayerPrefs.SetInt("CASH", PlayerPrefs.GetInt("CASH") - 1200);
+                                PlayerPrefs.SetInt("CASH", PlayerPrefs.GetInt("CASH") - 1400);
 
                                 MainMenuManager.Instance.UpdateText();
                             }
@@ -1857,12 +1857,12 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 3:
-                            if(PlayerPrefs.GetInt("GOLD") > 50)
+                            if(PlayerPrefs.GetInt("GOLD") > 60)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
                                 PlayerPrefs.SetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "BULLETSLEVEL", PlayerPrefs.GetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "BULLETSLEVEL") + 1);
-                                PlayerPrefs.SetInt("GOLD", PlayerPrefs.GetInt("GOLD") - 50);
+                                PlayerPrefs.SetInt("GOLD", PlayerPrefs.GetInt("GOLD") - 60);
 
                                 MainMenuManager.Instance.UpdateText();
                             }
@@ -1870,12 +1870,12 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 4:
-                            if(PlayerPrefs.GetInt("GOLD") > 70)
+                            if(PlayerPrefs.GetInt("GOLD") > 80)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
                                 PlayerPrefs.SetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "BULLETSLEVEL", PlayerPrefs.GetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "BULLETSLEVEL") + 1);
-                                PlayerPrefs.SetInt("GOLD", PlayerPrefs.GetInt("GOLD") - 70);
+                                PlayerPrefs.SetInt("GOLD", PlayerPrefs.GetInt("GOLD") - 80);
 
                                 MainMenuManager.Instance.UpdateText();
                             }
@@ -1889,12 +1889,12 @@ public class WeaponUpgradeManager : MonoBehaviour
                     switch (PlayerPrefs.GetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "RANGELEVEL"))
                     {
                     case 0:
-                            if(PlayerPrefs.GetInt("CASH") >= 500)
+                            if(PlayerPrefs.GetInt("CASH") >= 600)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
                                 PlayerPrefs.SetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "RANGELEVEL", PlayerPrefs.GetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "RANGELEVEL") + 1);
-                                PlayerPrefs.SetInt("CASH", PlayerPrefs.GetInt("CASH") - 500);
+                                PlayerPrefs.SetInt("CASH", PlayerPrefs.GetInt("CASH") - 600);
 
                                 MainMenuManager.Instance.UpdateText();
                             }
@@ -1902,12 +1902,12 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 1:
-                            if(PlayerPrefs.GetInt("CASH") >= 900)
+                            if(PlayerPrefs.GetInt("CASH") >= 1000)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
                                 PlayerPrefs.SetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "RANGELEVEL", PlayerPrefs.GetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "RANGELEVEL") + 1);
-                                PlayerPrefs.SetInt("CASH", PlayerPrefs.GetInt("CASH") - 900);
+                                PlayerPrefs.SetInt("CASH", PlayerPrefs.GetInt("CASH") - 1000);
 
                                 MainMenuManager.Instance.UpdateText();
                             }
@@ -1915,12 +1915,12 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 2:
-                            if(PlayerPrefs.GetInt("CASH") >= 1200)
+                            if(PlayerPrefs.GetInt("CASH") >= 1400)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
                                 PlayerPrefs.SetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "RANGELEVEL", PlayerPrefs.GetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "RANGELEVEL") + 1);
-                                PlayerPrefs.SetInt("CASH", PlayerPrefs.GetInt("CASH") - 1200);
+                                PlayerPrefs.SetInt("CASH", PlayerPrefs.GetInt("CASH") - 1400);
 
                                 MainMenuManager.Instance.UpdateText();
                             }
@@ -1928,12 +1928,12 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 3:
-                            if(PlayerPrefs.GetInt("GOLD") > 50)
+                            if(PlayerPrefs.GetInt("GOLD") > 60)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
                                 PlayerPrefs.SetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "RANGELEVEL", PlayerPrefs.GetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "RANGELEVEL") + 1);
-                                PlayerPrefs.SetInt("GOLD", PlayerPrefs.GetInt("GOLD") - 50);
+                                PlayerPrefs.SetInt("GOLD", PlayerPrefs.GetInt("GOLD") - 60);
 
                                 MainMenuManager.Instance.UpdateText();
                             }
@@ -1941,12 +1941,12 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 4:
-                            if(PlayerPrefs.GetInt("GOLD") > 70)
+                            if(PlayerPrefs.GetInt("GOLD") > 80)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
                                 PlayerPrefs.SetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "RANGELEVEL", PlayerPrefs.GetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "RANGELEVEL") + 1);
-                                PlayerPrefs.SetInt("GOLD", PlayerPrefs.GetInt("GOLD") - 70);
+                                PlayerPrefs.SetInt("GOLD", PlayerPrefs.GetInt("GOLD") - 80);
 
                                 MainMenuManager.Instance.UpdateText();
                             }

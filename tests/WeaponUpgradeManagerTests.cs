@@ -98,6 +98,25 @@ public class WeaponUpgradeManagerTests
     }
 
     [Fact]
+    public void C46IsChargedThePriceItsScreenShows()
+    {
+        Scene scene = Open("C46", 599, 0);
+        Assert.Equal("600 cash upgrade", Price(scene.screen));
+
+        scene.screen._UpgradeButton();
+        Assert.True(scene.menu.cashShopPanel.activeSelf);
+        Assert.False(scene.upgradePanel.activeSelf);
+        Assert.Equal(599, PlayerPrefs.GetInt("CASH"));
+        Assert.Equal(0, PlayerPrefs.GetInt("C46DAMAGELEVEL"));
+
+        PlayerPrefs.SetInt("CASH", 600);
+        scene.upgradePanel.SetActive(true);
+        scene.screen._UpgradeButton();
+        Assert.Equal(0, PlayerPrefs.GetInt("CASH"));
+        Assert.Equal(1, PlayerPrefs.GetInt("C46DAMAGELEVEL"));
+    }
+
+    [Fact]
     public void AGoldShortfallOpensTheGoldShopAndStoresNothing()
     {
         PlayerPrefs.SetInt("MSRDAMAGELEVEL", 3);
