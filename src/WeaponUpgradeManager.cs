@@ -994,8 +994,8 @@ public class WeaponUpgradeManager : MonoBehaviour
                     switch (PlayerPrefs.GetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "DAMAGELEVEL"))
                     {
                     case 0:
-                        // Cash tiers accept an exact balance: 300 cash buys this step and leaves
-                        // 0.
+                        // Every step, cash or gold, accepts an exact balance: 300 cash buys this
+                        // step and leaves 0.
                         if(PlayerPrefs.GetInt("CASH") >= 300)
                         {
                                     // The sound and effect start before the writes. Both are in
@@ -1048,7 +1048,7 @@ public class WeaponUpgradeManager : MonoBehaviour
                     // From level 3 the damage steps are paid in gold and a shortfall opens the
                     // gold shop instead of the cash shop.
                     case 3:
-                            if(PlayerPrefs.GetInt("GOLD") > 30)
+                            if(PlayerPrefs.GetInt("GOLD") >= 30)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
@@ -1061,7 +1061,7 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 4:
-                            if(PlayerPrefs.GetInt("GOLD") > 40)
+                            if(PlayerPrefs.GetInt("GOLD") >= 40)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
@@ -1085,7 +1085,7 @@ public class WeaponUpgradeManager : MonoBehaviour
 						int burstLevel = PlayerPrefs.GetInt (PlayerPrefs.GetString ("SELECTEDWEAPONFORUPGRADE") + "BURSTLEVEL");
 
 						if (burstLevel == 0) {
-							if (PlayerPrefs.GetInt ("GOLD") > 30) {
+							if (PlayerPrefs.GetInt ("GOLD") >= 30) {
 								MusicController.Instance.PlayPowerUpSound ();
 								StartCoroutine (ShowBurstParticle ());
 								PlayerPrefs.SetInt (PlayerPrefs.GetString ("SELECTEDWEAPONFORUPGRADE") + "BURSTLEVEL", PlayerPrefs.GetInt (PlayerPrefs.GetString ("SELECTEDWEAPONFORUPGRADE") + "BURSTLEVEL") + 1);
@@ -1142,7 +1142,7 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 3:
-                            if(PlayerPrefs.GetInt("GOLD") > 30)
+                            if(PlayerPrefs.GetInt("GOLD") >= 30)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
@@ -1155,7 +1155,7 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 4:
-                            if(PlayerPrefs.GetInt("GOLD") > 40)
+                            if(PlayerPrefs.GetInt("GOLD") >= 40)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
@@ -1215,7 +1215,7 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 3:
-                            if(PlayerPrefs.GetInt("GOLD") > 30)
+                            if(PlayerPrefs.GetInt("GOLD") >= 30)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
@@ -1228,7 +1228,7 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 4:
-                            if(PlayerPrefs.GetInt("GOLD") > 40)
+                            if(PlayerPrefs.GetInt("GOLD") >= 40)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
@@ -1293,7 +1293,7 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 3:
-                            if(PlayerPrefs.GetInt("GOLD") > 40)
+                            if(PlayerPrefs.GetInt("GOLD") >= 40)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
@@ -1306,7 +1306,7 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 4:
-                            if(PlayerPrefs.GetInt("GOLD") > 60)
+                            if(PlayerPrefs.GetInt("GOLD") >= 60)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
@@ -1326,7 +1326,7 @@ public class WeaponUpgradeManager : MonoBehaviour
 					int burstLevel = PlayerPrefs.GetInt (PlayerPrefs.GetString ("SELECTEDWEAPONFORUPGRADE") + "BURSTLEVEL");
 
 					if(burstLevel == 0) {
-							if(PlayerPrefs.GetInt("GOLD") > 50)
+							if(PlayerPrefs.GetInt("GOLD") >= 50)
 							{
 								MusicController.Instance.PlayPowerUpSound ();
 								StartCoroutine (ShowBurstParticle ());
@@ -1384,7 +1384,7 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 3:
-                            if(PlayerPrefs.GetInt("GOLD") > 40)
+                            if(PlayerPrefs.GetInt("GOLD") >= 40)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
@@ -1397,7 +1397,7 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 4:
-                            if(PlayerPrefs.GetInt("GOLD") > 60)
+                            if(PlayerPrefs.GetInt("GOLD") >= 60)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
@@ -1456,7 +1456,7 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 3:
-                            if(PlayerPrefs.GetInt("GOLD") > 40)
+                            if(PlayerPrefs.GetInt("GOLD") >= 40)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
@@ -1469,7 +1469,7 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 4:
-                            if(PlayerPrefs.GetInt("GOLD") > 60)
+                            if(PlayerPrefs.GetInt("GOLD") >= 60)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
@@ -1532,7 +1532,7 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 3:
-                            if(PlayerPrefs.GetInt("GOLD") > 50)
+                            if(PlayerPrefs.GetInt("GOLD") >= 50)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
@@ -1545,7 +1545,7 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 4:
-                            if(PlayerPrefs.GetInt("GOLD") > 70)
+                            if(PlayerPrefs.GetInt("GOLD") >= 70)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
@@ -1565,7 +1565,7 @@ public class WeaponUpgradeManager : MonoBehaviour
 						int burstLevel = PlayerPrefs.GetInt (PlayerPrefs.GetString ("SELECTEDWEAPONFORUPGRADE") + "BURSTLEVEL");
 
 						if (burstLevel == 0) {
-							if (PlayerPrefs.GetInt ("GOLD") > 80) {
+							if (PlayerPrefs.GetInt ("GOLD") >= 80) {
 								MusicController.Instance.PlayPowerUpSound ();
 								StartCoroutine (ShowBurstParticle ());
 								PlayerPrefs.SetInt (PlayerPrefs.GetString ("SELECTEDWEAPONFORUPGRADE") + "BURSTLEVEL", PlayerPrefs.GetInt (PlayerPrefs.GetString ("SELECTEDWEAPONFORUPGRADE") + "BURSTLEVEL") + 1);
@@ -1621,7 +1621,7 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 3:
-                            if(PlayerPrefs.GetInt("GOLD") > 50)
+                            if(PlayerPrefs.GetInt("GOLD") >= 50)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
@@ -1634,7 +1634,7 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 4:
-                            if(PlayerPrefs.GetInt("GOLD") > 70)
+                            if(PlayerPrefs.GetInt("GOLD") >= 70)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
@@ -1693,7 +1693,7 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 3:
-                            if(PlayerPrefs.GetInt("GOLD") > 50)
+                            if(PlayerPrefs.GetInt("GOLD") >= 50)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
@@ -1706,7 +1706,7 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 4:
-                            if(PlayerPrefs.GetInt("GOLD") > 70)
+                            if(PlayerPrefs.GetInt("GOLD") >= 70)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
@@ -1767,7 +1767,7 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 3:
-                            if(PlayerPrefs.GetInt("GOLD") > 60)
+                            if(PlayerPrefs.GetInt("GOLD") >= 60)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
@@ -1780,7 +1780,7 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 4:
-                            if(PlayerPrefs.GetInt("GOLD") > 80)
+                            if(PlayerPrefs.GetInt("GOLD") >= 80)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
@@ -1801,7 +1801,7 @@ public class WeaponUpgradeManager : MonoBehaviour
 						int burstLevel = PlayerPrefs.GetInt (PlayerPrefs.GetString ("SELECTEDWEAPONFORUPGRADE") + "BURSTLEVEL");
 
 						if(burstLevel == 0) {
-							if (PlayerPrefs.GetInt ("GOLD") > 120) {
+							if (PlayerPrefs.GetInt ("GOLD") >= 120) {
 								MusicController.Instance.PlayPowerUpSound ();
 								StartCoroutine (ShowBurstParticle ());
 								PlayerPrefs.SetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "BURSTLEVEL", PlayerPrefs.GetInt(PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE") + "BURSTLEVEL") + 1);
@@ -1857,7 +1857,7 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 3:
-                            if(PlayerPrefs.GetInt("GOLD") > 60)
+                            if(PlayerPrefs.GetInt("GOLD") >= 60)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
@@ -1870,7 +1870,7 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 4:
-                            if(PlayerPrefs.GetInt("GOLD") > 80)
+                            if(PlayerPrefs.GetInt("GOLD") >= 80)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
@@ -1928,7 +1928,7 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 3:
-                            if(PlayerPrefs.GetInt("GOLD") > 60)
+                            if(PlayerPrefs.GetInt("GOLD") >= 60)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
@@ -1941,7 +1941,7 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 4:
-                            if(PlayerPrefs.GetInt("GOLD") > 80)
+                            if(PlayerPrefs.GetInt("GOLD") >= 80)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
@@ -2004,7 +2004,7 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 3:
-                            if(PlayerPrefs.GetInt("GOLD") > 70)
+                            if(PlayerPrefs.GetInt("GOLD") >= 70)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
@@ -2017,7 +2017,7 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 4:
-                            if(PlayerPrefs.GetInt("GOLD") > 100)
+                            if(PlayerPrefs.GetInt("GOLD") >= 100)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
@@ -2037,7 +2037,7 @@ public class WeaponUpgradeManager : MonoBehaviour
 						int burstLevel = PlayerPrefs.GetInt (PlayerPrefs.GetString ("SELECTEDWEAPONFORUPGRADE") + "BURSTLEVEL");
 
 						if (burstLevel == 0) {
-							if (PlayerPrefs.GetInt ("GOLD") > 150) {
+							if (PlayerPrefs.GetInt ("GOLD") >= 150) {
 								MusicController.Instance.PlayPowerUpSound ();
 								StartCoroutine (ShowBurstParticle ());
 								PlayerPrefs.SetInt (PlayerPrefs.GetString ("SELECTEDWEAPONFORUPGRADE") + "BURSTLEVEL", PlayerPrefs.GetInt (PlayerPrefs.GetString ("SELECTEDWEAPONFORUPGRADE") + "BURSTLEVEL") + 1);
@@ -2093,7 +2093,7 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 3:
-                            if(PlayerPrefs.GetInt("GOLD") > 70)
+                            if(PlayerPrefs.GetInt("GOLD") >= 70)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
@@ -2106,7 +2106,7 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 4:
-                        if(PlayerPrefs.GetInt("GOLD") > 100)
+                        if(PlayerPrefs.GetInt("GOLD") >= 100)
                         {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
@@ -2165,7 +2165,7 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 3:
-                            if(PlayerPrefs.GetInt("GOLD") > 70)
+                            if(PlayerPrefs.GetInt("GOLD") >= 70)
                             {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());
@@ -2178,7 +2178,7 @@ public class WeaponUpgradeManager : MonoBehaviour
                             break;
 
                     case 4:
-                        if(PlayerPrefs.GetInt("GOLD") > 100)
+                        if(PlayerPrefs.GetInt("GOLD") >= 100)
                         {
                                     MusicController.Instance.PlayPowerUpSound();
                                     StartCoroutine(ShowBurstParticle());

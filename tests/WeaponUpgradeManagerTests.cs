@@ -88,13 +88,19 @@ public class WeaponUpgradeManagerTests
     }
 
     [Fact]
-    public void AnExactCashBalanceBuysTheStep()
+    public void AnExactBalanceBuysACashStepAndAGoldStep()
     {
         Scene scene = Open("MP5", 300, 30);
 
         scene.screen._UpgradeButton();
         Assert.Equal(0, PlayerPrefs.GetInt("CASH"));
         Assert.Equal(1, PlayerPrefs.GetInt("MP5DAMAGELEVEL"));
+
+        scene.screen._BurstButton();
+        scene.screen._UpgradeButton();
+        Assert.Equal(0, PlayerPrefs.GetInt("GOLD"));
+        Assert.Equal(1, PlayerPrefs.GetInt("MP5BURSTLEVEL"));
+        Assert.True(scene.upgradePanel.activeSelf);
     }
 
     [Fact]
