@@ -172,7 +172,7 @@ public class WeaponUpgradeManager : MonoBehaviour
 
         // The stored key is shown verbatim, so the on-screen name is exactly the PlayerPrefs
         // prefix used for that weapon's levels.
-        weaponNameText.text = PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE").ToString();
+        weaponNameText.text = PlayerPrefs.GetString("SELECTEDWEAPONFORUPGRADE");
         // Levels are stored per weapon under the weapon name plus a suffix, e.g.
         // "AK47DAMAGELEVEL", and a missing key reads as 0. Damage, bullets and range have five
         // steps, so each level adds 0.2 of fill: level 3 gives 0.6. Image.fillAmount clamps to
